@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,11 +22,47 @@ namespace MoveMtlRequestEntry.Tests
 		public static MoveMtlRequestForm Open(string employee = "", bool mes = false)
 		{
 			File.Delete(DataFile);
-			Dialogs.Answer = null;
+			Answer(DialogResult.OK);
 			Ice.Core.Session session = new Ice.Core.Session { CompanyID = "EPIC06", PlantID = "MfgSys", EmployeeID = employee };
 			MoveMtlRequestForm form = (MoveMtlRequestForm)new Ice.Lib.App.Launch().Start(session, new LaunchFormOptions { Sender = mes ? new MesMenu() : null });
 			form.Show();
 			return form;
+		}
+
+		/// <summary>The messages shown since the last Open or Answer.</summary>
+		public static List<string> Said;
+
+		/// <summary>The rows the last answered search listed.</summary>
+		public static DataTable Offered;
+
+		/// <summary>Answers each message with the answer given, and cancels each search.</summary>
+		public static void Answer(DialogResult answer)
+		{
+			Said = new List<string>();
+			Dialogs.Answer = dialog =>
+			{
+				MessageDialog message = dialog as MessageDialog;
+				if (message == null)
+					return DialogResult.Cancel;
+				Said.Add(message.Message);
+				return answer;
+			};
+		}
+
+		/// <summary>Answers the searches with the row that meets the clause.</summary>
+		public static void Pick(string where)
+		{
+			Answer(DialogResult.OK);
+			Func<Form, DialogResult> messages = Dialogs.Answer;
+			Dialogs.Answer = dialog =>
+			{
+				SearchDialog search = dialog as SearchDialog;
+				if (search == null)
+					return messages(dialog);
+				Offered = search.Rows;
+				search.Chosen = search.Rows.Select(where)[0];
+				return DialogResult.OK;
+			};
 		}
 
 		public static string DataFile { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "erpdata.xml"); } }
@@ -32,6 +70,12 @@ namespace MoveMtlRequestEntry.Tests
 		public static T Get<T>(this Form form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true).Single();
+		}
+
+		public static ToolStripItem Tool(this Form form, string key)
+		{
+			return form.Controls.Find("_SonomaForm_Toolbars_Dock_Area_Top", true).Single().Controls.OfType<ToolStrip>()
+				.SelectMany(strip => strip.Items.Find(key, true)).First();
 		}
 
 		/// <summary>Types into a field and leaves it.</summary>

@@ -15,6 +15,5 @@ namespace MoveMtlRequestEntry.Tests
 				Assert.Equal("From Warehouse:", form.Get<Label>("lblFrWh").Text);
 			}
 		}
-
 	}
 }
