@@ -19,12 +19,26 @@ namespace MoveMtlRequestEntry.Tests
 			public string WhoAmI { get { return "Erp.Menu.Mes"; } }
 		}
 
+		/// <summary>The launch of the menu item, showing the transaction it made.</summary>
+		class Launch : Ice.Lib.App.Launch
+		{
+			public Transaction Trans { get { return (Transaction)lTrans; } }
+		}
+
+		/// <summary>The transaction of the form opened last.</summary>
+		public static Transaction Trans;
+
+		/// <summary>The current request row of the form opened last.</summary>
+		public static DataRowView Request { get { return Trans.MoveRequestView.dataView[Trans.MoveRequestView.Row]; } }
+
 		public static MoveMtlRequestForm Open(string employee = "", bool mes = false)
 		{
 			File.Delete(DataFile);
 			Answer(DialogResult.OK);
 			Ice.Core.Session session = new Ice.Core.Session { CompanyID = "EPIC06", PlantID = "MfgSys", EmployeeID = employee };
-			MoveMtlRequestForm form = (MoveMtlRequestForm)new Ice.Lib.App.Launch().Start(session, new LaunchFormOptions { Sender = mes ? new MesMenu() : null });
+			Launch launch = new Launch();
+			MoveMtlRequestForm form = (MoveMtlRequestForm)launch.Start(session, new LaunchFormOptions { Sender = mes ? new MesMenu() : null });
+			Trans = launch.Trans;
 			form.Show();
 			return form;
 		}
@@ -76,6 +90,12 @@ namespace MoveMtlRequestEntry.Tests
 		{
 			return form.Controls.Find("_SonomaForm_Toolbars_Dock_Area_Top", true).Single().Controls.OfType<ToolStrip>()
 				.SelectMany(strip => strip.Items.Find(key, true)).First();
+		}
+
+		/// <summary>Clicks an entry of a field's right-click menu.</summary>
+		public static void RightClick(this Form form, string name, string entry)
+		{
+			form.Get<Control>(name).ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == entry).PerformClick();
 		}
 
 		/// <summary>Types into a field and leaves it.</summary>

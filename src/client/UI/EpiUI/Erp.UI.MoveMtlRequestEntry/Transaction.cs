@@ -399,7 +399,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 			int i = 0;
 			foreach (DataRow dr in moveRequestView.dataView.Table.Rows)
 			{
-				if (dr["FromJobNum"].ToString().ToUpper() == ID.ToUpper())
+				if (dr["JobNum"].ToString().ToUpper() == ID.ToUpper())
 				{  
 					retVal = i;  
 					break;
