@@ -81,6 +81,14 @@ namespace MoveMtlRequestEntry.Tests
 
 		public static string DataFile { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "erpdata.xml"); } }
 
+		/// <summary>The requests queued in the data file.</summary>
+		public static DataRow[] Queue()
+		{
+			DataSet data = new DataSet();
+			data.ReadXml(DataFile);
+			return data.Tables.Contains("MoveQueue") ? data.Tables["MoveQueue"].Select() : new DataRow[0];
+		}
+
 		public static T Get<T>(this Form form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true).Single();
@@ -88,8 +96,14 @@ namespace MoveMtlRequestEntry.Tests
 
 		public static ToolStripItem Tool(this Form form, string key)
 		{
-			return form.Controls.Find("_SonomaForm_Toolbars_Dock_Area_Top", true).Single().Controls.OfType<ToolStrip>()
-				.SelectMany(strip => strip.Items.Find(key, true)).First();
+			return Items(form.Controls.Find("_SonomaForm_Toolbars_Dock_Area_Top", true).Single().Controls.OfType<ToolStrip>()
+				.SelectMany(strip => strip.Items.Cast<ToolStripItem>())).First(item => item.Name == key);
+		}
+
+		static IEnumerable<ToolStripItem> Items(IEnumerable<ToolStripItem> items)
+		{
+			return items.SelectMany(item => new[] { item }.Concat(item is ToolStripDropDownItem
+				? Items(((ToolStripDropDownItem)item).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
 		}
 
 		/// <summary>Clicks an entry of a field's right-click menu.</summary>
