@@ -73,31 +73,6 @@ namespace Erp.Adapters
 			EpiMessageBox.Show(reason);
 			return false;
 		}
-
-		/// <summary>Finds the rows of a table that meet the where clause: a runtime search returns them all,
-		/// otherwise the user picks one. The result lands in the caller's list.</summary>
-		protected DialogResult Search(SearchOptions opts, string table, string where, DataTable result)
-		{
-			DataTable found = Db.Tables[table].Clone();
-			foreach (DataRow row in Db.Tables[table].Select(where ?? ""))
-				found.ImportRow(row);
-			List<DataRow> chosen = new List<DataRow>();
-			if (opts.IsRuntimeSearch)
-				chosen.AddRange(found.Rows.Cast<DataRow>());
-			else
-			{
-				SearchDialog dialog = new SearchDialog(table + " Search", found);
-				if (Dialogs.Show(dialog) == DialogResult.OK && dialog.Chosen != null)
-					chosen.Add(dialog.Chosen);
-			}
-			result.Clear();
-			if (result.Columns.Count == 0)
-				foreach (DataColumn column in found.Columns)
-					result.Columns.Add(column.ColumnName, column.DataType);
-			foreach (DataRow row in chosen)
-				result.Rows.Add(row.ItemArray);
-			return result.Rows.Count > 0 ? DialogResult.OK : DialogResult.Cancel;
-		}
 	}
 
 	public class MoveRequestDataSet : DataSet
@@ -241,21 +216,65 @@ namespace Erp.Adapters
 		}
 	}
 
+	/// <summary>An adapter whose search lists the rows of one table of the data file.</summary>
+	public abstract class ErpSearchAdapter : ErpAdapter
+	{
+		readonly string table;
+
+		protected ErpSearchAdapter(object trans, string table) : base(trans)
+		{
+			this.table = table;
+		}
+
+		/// <summary>The list the search results land in.</summary>
+		protected abstract DataTable Result { get; }
+
+		public void ClearData()
+		{
+			Result.Clear();
+		}
+
+		public virtual DialogResult InvokeSearch(SearchOptions opts)
+		{
+			return Search(opts, opts.WhereClause);
+		}
+
+		/// <summary>Finds the rows of a table that meet the where clause: a runtime search returns them all,
+		/// otherwise the user picks one. The result lands in the caller's list.</summary>
+		protected DialogResult Search(SearchOptions opts, string where)
+		{
+			DataTable found = Db.Tables[table].Clone();
+			foreach (DataRow row in Db.Tables[table].Select(where ?? ""))
+				found.ImportRow(row);
+			List<DataRow> chosen = new List<DataRow>();
+			if (opts.IsRuntimeSearch)
+				chosen.AddRange(found.Rows.Cast<DataRow>());
+			else
+			{
+				SearchDialog dialog = new SearchDialog(table + " Search", found);
+				if (Dialogs.Show(dialog) == DialogResult.OK && dialog.Chosen != null)
+					chosen.Add(dialog.Chosen);
+			}
+			Result.Clear();
+			if (Result.Columns.Count == 0)
+				foreach (DataColumn column in found.Columns)
+					Result.Columns.Add(column.ColumnName, column.DataType);
+			foreach (DataRow row in chosen)
+				Result.Rows.Add(row.ItemArray);
+			return Result.Rows.Count > 0 ? DialogResult.OK : DialogResult.Cancel;
+		}
+	}
+
 	public class EmpBasicListTableset
 	{
 		public readonly ListTable EmpBasicList = new ListTable();
 	}
 
-	public class EmpBasicAdapter : ErpAdapter
+	public class EmpBasicAdapter : ErpSearchAdapter
 	{
-		public EmpBasicAdapter(object trans) : base(trans) { }
-
+		public EmpBasicAdapter(object trans) : base(trans, "EmpBasic") { }
 		public EmpBasicListTableset EmpBasicList { get; } = new EmpBasicListTableset();
-
-		public DialogResult InvokeSearch(SearchOptions opts)
-		{
-			return Search(opts, "EmpBasic", opts.WhereClause, EmpBasicList.EmpBasicList);
-		}
+		protected override DataTable Result { get { return EmpBasicList.EmpBasicList; } }
 	}
 
 	public class JobEntryListTableset
@@ -263,16 +282,11 @@ namespace Erp.Adapters
 		public readonly ListTable JobHeadList = new ListTable();
 	}
 
-	public class JobEntryAdapter : ErpAdapter
+	public class JobEntryAdapter : ErpSearchAdapter
 	{
-		public JobEntryAdapter(object trans) : base(trans) { }
-
+		public JobEntryAdapter(object trans) : base(trans, "JobHead") { }
 		public JobEntryListTableset JobEntryList { get; } = new JobEntryListTableset();
-
-		public DialogResult InvokeSearch(SearchOptions opts)
-		{
-			return Search(opts, "JobHead", opts.WhereClause, JobEntryList.JobHeadList);
-		}
+		protected override DataTable Result { get { return JobEntryList.JobHeadList; } }
 	}
 
 	public class JobAsmSearchListTableset
@@ -280,16 +294,11 @@ namespace Erp.Adapters
 		public readonly ListTable JobAsmblList = new ListTable();
 	}
 
-	public class JobAsmSearchAdapter : ErpAdapter
+	public class JobAsmSearchAdapter : ErpSearchAdapter
 	{
-		public JobAsmSearchAdapter(object trans) : base(trans) { }
-
+		public JobAsmSearchAdapter(object trans) : base(trans, "JobAsmbl") { }
 		public JobAsmSearchListTableset JobAsmSearchList { get; } = new JobAsmSearchListTableset();
-
-		public DialogResult InvokeSearch(SearchOptions opts)
-		{
-			return Search(opts, "JobAsmbl", opts.WhereClause, JobAsmSearchList.JobAsmblList);
-		}
+		protected override DataTable Result { get { return JobAsmSearchList.JobAsmblList; } }
 	}
 
 	public class JobMtlSearchTableset
@@ -297,16 +306,11 @@ namespace Erp.Adapters
 		public readonly DataTable JobMtl = new DataTable();
 	}
 
-	public class JobMtlSearchAdapter : ErpAdapter
+	public class JobMtlSearchAdapter : ErpSearchAdapter
 	{
-		public JobMtlSearchAdapter(object trans) : base(trans) { }
-
+		public JobMtlSearchAdapter(object trans) : base(trans, "JobMtl") { }
 		public JobMtlSearchTableset JobMtlSearchData { get; } = new JobMtlSearchTableset();
-
-		public DialogResult InvokeSearch(SearchOptions opts)
-		{
-			return Search(opts, "JobMtl", opts.WhereClause, JobMtlSearchData.JobMtl);
-		}
+		protected override DataTable Result { get { return JobMtlSearchData.JobMtl; } }
 	}
 
 	public class WarehseListTableset
@@ -314,21 +318,11 @@ namespace Erp.Adapters
 		public readonly ListTable WarehseList = new ListTable();
 	}
 
-	public class WarehseAdapter : ErpAdapter
+	public class WarehseAdapter : ErpSearchAdapter
 	{
-		public WarehseAdapter(object trans) : base(trans) { }
-
+		public WarehseAdapter(object trans) : base(trans, "Warehse") { }
 		public WarehseListTableset WarehseList { get; } = new WarehseListTableset();
-
-		public void ClearData()
-		{
-			WarehseList.WarehseList.Clear();
-		}
-
-		public DialogResult InvokeSearch(SearchOptions opts)
-		{
-			return Search(opts, "Warehse", opts.WhereClause, WarehseList.WarehseList);
-		}
+		protected override DataTable Result { get { return WarehseList.WarehseList; } }
 	}
 
 	public class PartBinSearchTableset
@@ -336,21 +330,16 @@ namespace Erp.Adapters
 		public readonly DataTable PartBinSearch = new DataTable();
 	}
 
-	public class PartBinSearchAdapter : ErpAdapter
+	public class PartBinSearchAdapter : ErpSearchAdapter
 	{
-		public PartBinSearchAdapter(object trans) : base(trans) { }
-
+		public PartBinSearchAdapter(object trans) : base(trans, "PartBin") { }
 		public PartBinSearchTableset PartBinSearchList { get; } = new PartBinSearchTableset();
+		protected override DataTable Result { get { return PartBinSearchList.PartBinSearch; } }
 
 		/// <summary>List the bins of the warehouse whatever part they hold; the clause's displayAllBins overrides it.</summary>
 		public bool DisplayAllBins { get; set; }
 
-		public void ClearData()
-		{
-			PartBinSearchList.PartBinSearch.Clear();
-		}
-
-		public DialogResult InvokeSearch(SearchOptions opts)
+		public override DialogResult InvokeSearch(SearchOptions opts)
 		{
 			bool allBins = DisplayAllBins;
 			List<string> terms = new List<string>();
@@ -364,7 +353,7 @@ namespace Erp.Adapters
 			}
 			if (allBins)
 				terms.RemoveAll(t => Regex.IsMatch(t, @"^\s*(PartNum|AttributeSetID)\s*=", RegexOptions.IgnoreCase));
-			return Search(opts, "PartBin", string.Join(" AND ", terms), PartBinSearchList.PartBinSearch);
+			return Search(opts, string.Join(" AND ", terms));
 		}
 	}
 }
