@@ -248,7 +248,8 @@ namespace Ice.Lib.Framework
 				control.ContextMenu = new ContextMenu(items);
 		}
 
-		/// <summary>Writes a control's value to the current row; a refused change puts the row's value back.</summary>
+		/// <summary>Writes a control's value to the current row (its ColumnChanged refreshes the view); a refused
+		/// change puts the row's value back.</summary>
 		void Write(string column, object value)
 		{
 			DataRow row = CurrentRow;
@@ -260,12 +261,13 @@ namespace Ice.Lib.Framework
 			}
 			catch (UIException)
 			{
+				Refresh();
 			}
 			catch (Exception ex)
 			{
 				ExceptionBox.Show(ex);
+				Refresh();
 			}
-			Refresh();
 		}
 
 		static string Format(object value)
