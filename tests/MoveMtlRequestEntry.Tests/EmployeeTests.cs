@@ -52,6 +52,7 @@ namespace MoveMtlRequestEntry.Tests
 			using (Form form = Client.Open(employee: "103"))
 			{
 				Assert.Equal("Rosa Lind", form.Get<TextBox>("txtEmpName").Text);
+				Assert.True(Client.Trans.InvokeEmpSearch("103"));
 				Assert.True(form.Get<TextBox>("txtKeyField").Enabled);
 				Assert.False(form.Get<Button>("btnKeyField").Enabled);
 				Assert.False(form.Tool("PrimarySearchTool").Enabled);

@@ -44,6 +44,10 @@ namespace MoveMtlRequestEntry.Tests
 				Assert.Equal(new[] { "The quantity must be greater than zero." }, Client.Said);
 				Assert.Equal("J1000", form.Get<TextBox>("txtFromJob").Text);
 				Assert.Empty(Client.Queue());
+				Client.Answer(DialogResult.Yes);
+				form.Close();
+				Assert.True(form.Visible);
+				Assert.Equal("J1000", form.Get<TextBox>("txtFromJob").Text);
 			}
 		}
 

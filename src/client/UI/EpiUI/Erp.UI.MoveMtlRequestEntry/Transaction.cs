@@ -632,7 +632,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				catch (Exception ex)
 				{
 					ExceptionBox.Show(ex);
-
+					return false;
 				}
 				
 				return true;
@@ -858,9 +858,10 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 						employeeView.dataView[0]["EmpName"] = empName;
 						employeeView.Notify(new EpiNotifyArgs(this,0,EpiTransaction.NotifyType.Initialize));
 						GetNewMoveRequest();
+						result = true;
 					}
 				
-				}catch{}
+				}catch{ throw; }
 				}catch (Exception ex)
 				{  
 					result=false;
