@@ -820,7 +820,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
         }
         private void trans_JobNumChangedData()
         {
-            string JobNum = mainDock1.detailPanel1.txtFromJob.Text.ToString();
+            string JobNum = mainDock1.detailPanel1.txtFromJob.Text;
             if (JobNum != "")
             {
                 mainDock1.detailPanel1.cmbAssm.Focus();

@@ -164,9 +164,9 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 			EmpRule.AddAction(RuleAction.AddControlSettings(this, "Emp.EmpID", SettingStyle.ReadOnly));
 			employeeView.AddRowRule(EmpRule);
 			
-			RowRule EmpHide = new RowRule(true, RuleCondition.Equal, true);
-			EmpHide.AddAction(RuleAction.AddControlSettings(this, "Emp.EmpName", SettingStyle.ReadOnly));
-			employeeView.AddRowRule(EmpHide);
+			RowRule EmpNameRule = new RowRule(true, RuleCondition.Equal, true);
+			EmpNameRule.AddAction(RuleAction.AddControlSettings(this, "Emp.EmpName", SettingStyle.ReadOnly));
+			employeeView.AddRowRule(EmpNameRule);
 			
 			employeeView.Notify(new EpiNotifyArgs (this, employeeView.Row, EpiTransaction.NotifyType.Initialize));
 			
@@ -319,7 +319,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 			if(isNewRow())
 				return isOK;
 				
-			string oldEmp = tb.Text;
+			string empID = tb.Text;
 			
 			if(!Update())
 			{
@@ -327,12 +327,12 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				return false;
 			}
 			
-			tb.Text = oldEmp;
+			tb.Text = empID;
 			
 			if(!isNewRow())
 			{
 				string empName = "";
-				if (!adapter.CheckEmployee(oldEmp, ref empName))
+				if (!adapter.CheckEmployee(empID, ref empName))
 				{
 					isOK = false;
 					tb.Text = KeyEmpNo;
@@ -340,7 +340,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				}
 				else
 				{
-					employeeView.dataView[0]["EmpID"] = oldEmp;
+					employeeView.dataView[0]["EmpID"] = empID;
 					employeeView.dataView[0]["EmpName"] = empName;
 					employeeView.Notify(new EpiNotifyArgs(this,0,EpiTransaction.NotifyType.Initialize));
 					GetNewMoveRequest();
@@ -472,12 +472,10 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 		
 		private void AssmSearch()
 		{
-			string jobnum = jobNumber;
-			
 			SearchOptions opts = new SearchOptions(SearchMode.Default);
 			opts.DataSetMode = DataSetMode.ListDataSet;
 			opts.SelectMode = SelectMode.SingleSelect;
-			opts.PreLoadSearchFilter = "JobNum = '"+EscapeFilterValue(jobnum)+"'";
+			opts.PreLoadSearchFilter = "JobNum = '"+EscapeFilterValue(jobNumber)+"'";
 			
 			if(jAsmAdapter.InvokeSearch(opts) == DialogResult.OK)
 				AfterAssySeqSearch();
@@ -489,8 +487,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 			if(jAsmAdapter.JobAsmSearchList.JobAsmblList.Count > 0)
 			{
 				isOk = true;
-				DataRow dr = (DataRow) jAsmAdapter.JobAsmSearchList.JobAsmblList[0];
-				int assSeq = Int32.Parse(dr["AssemblySeq"].ToString());
+				DataRow dr = jAsmAdapter.JobAsmSearchList.JobAsmblList[0];
 				DataRowView mr = moveRequestView.dataView[moveRequestView.Row];
 				mr["AssemblySeq"] = dr["AssemblySeq"];
 				EndEdit( mr );
@@ -569,7 +566,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				opts.PreLoadSearchFilter = "Plant = '" + EscapeFilterValue(plant) + "'";
 				if (frWhAdapter.InvokeSearch(opts) == System.Windows.Forms.DialogResult.OK)
 				{
-					oldWhCode = ((DataRow)frWhAdapter.WarehseList.WarehseList[0])["WarehouseCode"].ToString();
+					oldWhCode = frWhAdapter.WarehseList.WarehseList[0]["WarehouseCode"].ToString();
 				}
 			}
 			return oldWhCode;
@@ -593,7 +590,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				opts.PreLoadSearchFilter = "Plant = '" + EscapeFilterValue(plant) + "'";
 				if (toWhAdapter.InvokeSearch(opts) == System.Windows.Forms.DialogResult.OK)
 				{
-					oldWhCode = ((DataRow)toWhAdapter.WarehseList.WarehseList[0])["WarehouseCode"].ToString();
+					oldWhCode = toWhAdapter.WarehseList.WarehseList[0]["WarehouseCode"].ToString();
 				}
 			}
 			return oldWhCode;
@@ -821,7 +818,7 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 			if(jobAdapter.JobEntryList.JobHeadList.Count > 0)
 			{
 				DataRowView mr = moveRequestView.dataView[moveRequestView.Row];
-				string jobNum = ((DataRow)jobAdapter.JobEntryList.JobHeadList[0])["JobNum"].ToString();
+				string jobNum = jobAdapter.JobEntryList.JobHeadList[0]["JobNum"].ToString();
 				if (adapter.OnChangeJobNum(jobNum))
 				{
 					mr["JobNum"] = jobNum;
@@ -850,11 +847,11 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				
 				try
 				{
-					string oldEmp = ((DataRow)empBasicAdapter.EmpBasicList.EmpBasicList[0])["EmpID"].ToString();
+					string empID = empBasicAdapter.EmpBasicList.EmpBasicList[0]["EmpID"].ToString();
 					string empName = "";
-					if (adapter.CheckEmployee(oldEmp, ref empName))
+					if (adapter.CheckEmployee(empID, ref empName))
 					{
-						employeeView.dataView[0]["EmpID"] = oldEmp;
+						employeeView.dataView[0]["EmpID"] = empID;
 						employeeView.dataView[0]["EmpName"] = empName;
 						employeeView.Notify(new EpiNotifyArgs(this,0,EpiTransaction.NotifyType.Initialize));
 						GetNewMoveRequest();
@@ -903,8 +900,8 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 		
 		private object toBinContextSearch(object Sender, object CurrentValue)
 		{
-			string txWhse = this.moveRequestView.dataView[moveRequestView.Row]["ToBin"].ToString();
-			string wareHouseCode = this.moveRequestView.dataView[moveRequestView.Row]["ToWhse"].ToString();
+			string binNum = this.moveRequestView.dataView[moveRequestView.Row]["ToBin"].ToString();
+			string warehouseCode = this.moveRequestView.dataView[moveRequestView.Row]["ToWhse"].ToString();
 			using (PushDisposableStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"),true)) 
 			{
 				toBinAdapter.ClearData();
@@ -915,21 +912,21 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				opts.PreLoadSearchFilter = string.Format(
 				"PartNum='{0}' AND WhseCode = '{1}' AND AttributeSetID = {2} AND BinType = 'Std' AND displayAllBins = true",
                 EscapeFilterValue(this.moveRequestView.dataView[moveRequestView.Row]["MtlPartNum"].ToString()), 
-                EscapeFilterValue(wareHouseCode),
+                EscapeFilterValue(warehouseCode),
                 this.moveRequestView.dataView[moveRequestView.Row]["AttributeSetID"].ToString()
 				);
 
 				if (toBinAdapter.InvokeSearch(opts) == System.Windows.Forms.DialogResult.OK)
 				{
-					txWhse = toBinAdapter.PartBinSearchList.PartBinSearch.Rows[0]["BinNum"].ToString();
+					binNum = toBinAdapter.PartBinSearchList.PartBinSearch.Rows[0]["BinNum"].ToString();
 				}
 			}
-			return txWhse;
+			return binNum;
 		}
 		
 		private object fromBinContextSearch(object Sender, object CurrentValue)
 		{
-			string txWhse = this.moveRequestView.dataView[moveRequestView.Row]["FromBin"].ToString();
+			string binNum = this.moveRequestView.dataView[moveRequestView.Row]["FromBin"].ToString();
 			string warehouseCode = this.moveRequestView.dataView[moveRequestView.Row]["FromWhse"].ToString();
 			using (PushDisposableStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"),true)) 
 			{
@@ -947,30 +944,30 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 				
 				if (fromBinAdapter.InvokeSearch(opts) == System.Windows.Forms.DialogResult.OK)
 				{
-					txWhse = fromBinAdapter.PartBinSearchList.PartBinSearch.Rows[0]["BinNum"].ToString();
+					binNum = fromBinAdapter.PartBinSearchList.PartBinSearch.Rows[0]["BinNum"].ToString();
 				}
 			}
-			return txWhse;
+			return binNum;
 		}
 		
 		private object toBinContextEntry(object Sender, object CurrentValue)
 		{
-			string txWhse = this.moveRequestView.dataView[moveRequestView.Row]["ToBin"].ToString();
+			string binNum = this.moveRequestView.dataView[moveRequestView.Row]["ToBin"].ToString();
 			string warehouseCode = this.moveRequestView.dataView[moveRequestView.Row]["ToWhse"].ToString();
 			Ice.Lib.Framework.LaunchFormOptions options = new LaunchFormOptions();
 			options.ValueIn = warehouseCode;
 			Ice.Lib.Framework.ProcessCaller.LaunchForm(this, "Erp.UI.WhseBinEntry", options, true);
-			return txWhse;
+			return binNum;
 		}
 		
 		private object frBinContextEntry(object Sender, object CurrentValue)
 		{
-			string txWhse = this.moveRequestView.dataView[moveRequestView.Row]["FromBin"].ToString();
+			string binNum = this.moveRequestView.dataView[moveRequestView.Row]["FromBin"].ToString();
 			string warehouseCode = this.moveRequestView.dataView[moveRequestView.Row]["FromWhse"].ToString();
 			Ice.Lib.Framework.LaunchFormOptions options = new LaunchFormOptions();
 			options.ValueIn = warehouseCode;
 			Ice.Lib.Framework.ProcessCaller.LaunchForm(this, "Erp.UI.WhseBinEntry", options, true);
-			return txWhse;
+			return binNum;
 		}
 
 	}
