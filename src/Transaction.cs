@@ -843,8 +843,6 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 			
 			if(empBasicAdapter.EmpBasicList.EmpBasicList.Count > 0)
 			{
-				try{
-				
 				try
 				{
 					string empID = empBasicAdapter.EmpBasicList.EmpBasicList[0]["EmpID"].ToString();
@@ -858,7 +856,6 @@ namespace Erp.UI.App.MoveMtlRequestEntry
 						result = true;
 					}
 				
-				}catch{ throw; }
 				}catch (Exception ex)
 				{  
 					result=false;
